@@ -1,0 +1,11 @@
+namespace Rocket.Core
+{
+    /// <summary>
+    /// Decides how a message is displayed.
+    /// </summary>
+    public enum MessageTypes
+    {
+        ErrorDisplay = 0,
+        InfomationDisplay = 1,
+    }
+}
