@@ -46,7 +46,7 @@ namespace Rocket.Bll
                 .ForMember(dst => dst.Question, opt => opt.Ignore())
                 .ForMember(dst => dst.ApplicationQuestionId, opt => opt.MapFrom(src => src.Id))
                 .ForMember(dst => dst.QuestionId, opt => opt.MapFrom(src => src.QuestionId))
-                .ForMember(dst => dst.Data, opt => opt.MapFrom(src => src.Data != null ? src.Data.ToString() : ""));
+                .ForMember(dst => dst.AdditionalData, opt => opt.MapFrom(src => src.Data != null ? src.Data.ToString() : ""));
 
             // Skips the key so an update copies values onto an existing row without changing its
             // ApplicationQuestionId.
@@ -55,7 +55,7 @@ namespace Rocket.Bll
 
             Mapper.CreateMap<ReaderApplicationQuestion, ReaderApplicationQuestionView>()
                 .ForMember(dst => dst.Id, opt => opt.MapFrom(src => src.ApplicationQuestionId))
-                .ForMember(dst => dst.AdditionalData, opt => opt.MapFrom(src => AdditionalData.Resolve(src.AdditionalData)))
+                .ForMember(dst => dst.Data, opt => opt.MapFrom(src => AdditionalData.Resolve(src.AdditionalData)))
                 .ForMember(dst => dst.QuestionText, opt => opt.MapFrom(src => src.Question.Text));
         }
     }

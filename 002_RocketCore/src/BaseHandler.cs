@@ -19,12 +19,25 @@ namespace Rocket.Core
         private IRepository<D> _repository;
 
         /// <summary>
-        /// Derived handlers configure the V-to-D and D-to-V maps here. The static Mapper.Map calls
-        /// below need both maps in place.
+        /// Derived handlers configure the V-to-D and D-to-V maps here or in MapCategories. The
+        /// static Mapper.Map calls below need both maps in place.
         /// </summary>
-        public abstract void ForwardMap(IMappingExpression<V, D> mappingExpression);
+        public virtual void ForwardMap(IMappingExpression<V, D> mappingExpression) { }
 
-        public abstract void BackwardMap(IMappingExpression<D, V> mappingExpression);
+        public virtual void BackwardMap(IMappingExpression<D, V> mappingExpression) { }
+
+        /// <summary>
+        /// Runs after ForwardMap and BackwardMap, so maps created here replace theirs.
+        /// </summary>
+        protected virtual void MapCategories() { }
+
+        protected BaseHandler(IRepository<D> repositoryInstance)
+        {
+            _repository = repositoryInstance;
+            ForwardMap(Mapper.CreateMap<V, D>());
+            BackwardMap(Mapper.CreateMap<D, V>());
+            MapCategories();
+        }
 
         protected IRepository<D> Repository
         {

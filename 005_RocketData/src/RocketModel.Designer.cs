@@ -1,3 +1,7 @@
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Raptor_CoreModel", "FK_ReaderApplicationQuestion_Question", "Question", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(Rocket.Data.Question), "ReaderApplicationQuestion", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Rocket.Data.ReaderApplicationQuestion), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Raptor_CoreModel", "FK_ReaderApplicationQuestion_ReaderApplication", "ReaderApplication", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(Rocket.Data.ReaderApplication), "ReaderApplicationQuestion", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Rocket.Data.ReaderApplicationQuestion), true)]
+
 namespace Rocket.Data {
     #region Contexts
     
