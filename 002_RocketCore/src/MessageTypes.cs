@@ -7,5 +7,7 @@ namespace Rocket.Core
     {
         ErrorDisplay = 0,
         InfomationDisplay = 1,
+        Error = ErrorDisplay,
+        Success = InfomationDisplay,
     }
 }

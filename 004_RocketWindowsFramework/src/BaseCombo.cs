@@ -3,7 +3,7 @@ using Rocket.Core;
 
 namespace Rocket.Windows.Framework
 {
-    public abstract class BaseCombo : ComboBox
+    public abstract class BaseCombo : ComboBox, ICombo, Core.ICombo
     {
         #region Abstract Members
         public abstract void LoadData();
@@ -14,9 +14,9 @@ namespace Rocket.Windows.Framework
         /// Replaces DataSource with whatever the handler's GetAll returns, so previously bound
         /// items are dropped.
         /// </summary>
-        public virtual void LoadData<H, V>(IHandler<V> _hadler)
-           where H : IHandler<V>
-           where V:BaseObject{
+        public virtual void LoadData<H, V>(Core.IHandler<V> _hadler)
+           where H : Core.IHandler<V>
+           where V:Core.BaseObject{
             DataSource = _hadler.GetAll();
         }
         #endregion

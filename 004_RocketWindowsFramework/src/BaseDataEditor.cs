@@ -16,7 +16,7 @@ namespace Rocket.Windows.Framework
         /// Just for backup do not use 
         /// </summary>
         public virtual V MapIt<V>(int Id, V bindedView)
-            where V : BaseObject
+            where V : Core.BaseObject
         {
             return default(V);
         }

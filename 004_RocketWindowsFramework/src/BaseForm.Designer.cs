@@ -13,7 +13,7 @@ namespace Rocket.Windows.Framework
         public Label labelTitle;
         protected GradientLabel labelMessage;
 
-        public void SetMessage(string mesg, MessageTypes type)
+        public void SetMessage(string mesg, Core.MessageTypes type)
         {
             labelMessage.Text = mesg;
             labelMessage.Visible = true;
@@ -80,7 +80,7 @@ namespace Rocket.Windows.Framework
             this.labelMessage.Image = null;
             this.labelMessage.ImageLocation = new Point(4, 4);
             this.labelMessage.Location = new Point(12, 9);
-            this.labelMessage.MessageType = MessageTypes.Error;
+            this.labelMessage.MessageType = Core.MessageTypes.Error;
             this.labelMessage.Name = "labelMessage";
             this.labelMessage.Padding = new Padding(5, 5, 10, 10);
             this.labelMessage.ShadowOffSet = 3;

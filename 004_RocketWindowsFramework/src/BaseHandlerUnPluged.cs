@@ -29,8 +29,8 @@ namespace Rocket.Windows.Framework
                 IObject obj1 = entity;
                 if (obj1.Id > 0)
                 {
-                    V Old =_repository.Find(x => x.Id == entity.Id);
-                    Old = entity;
+                    int old = _repository.FindIndex(x => x.Id == entity.Id);
+                    _repository[old] = entity;
                 }
                 else
                 {

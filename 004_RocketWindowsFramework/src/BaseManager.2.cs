@@ -5,19 +5,19 @@ using Rocket.Core;
 namespace Rocket.Windows.Framework
 {
     /// <summary>
-    /// Adds a filter panel above the grid; the base receives E only as BaseDataEditor, and records
+    /// Adds a filter panel above the grid; the base receives E in a ContainerEditor, and records
     /// load only when the filter fires or ReLoad runs.
     /// </summary>
-    public abstract class BaseManager<H, V, F, E, G, DTO> : BaseManager<H, V, BaseDataEditor, G>
-        where H : IHandler<V>
-        where V : BaseObject
+    public abstract class BaseManager<H, V, F, E, G, DTO> : BaseManager<H, V, ContainerEditor<H, V, E>, G>
+        where H : Core.IHandler<V>
+        where V : Core.BaseObject
         where F : BaseDataFilter<DTO>
         where E : BaseDataEditor
         where G : IFormGridView<V>
         where DTO : class
 
     {
-        private IFormContainerFilter<V, DTO> _filterContainer;
+        private ContainerFilter<H, V, F, DTO> _filterContainer;
 
         /// <summary>
         /// Leaves the filter container null, so ReLoad would throw on it.
@@ -27,7 +27,7 @@ namespace Rocket.Windows.Framework
         }
 
         public BaseManager(H h, E e, F f, G g)
-            : base(h, e, g)
+            : base(h, new ContainerEditor<H, V, E>(e, h), g)
         {
             // Both this manager and the grid start empty, so nothing loads until a filter is
             // applied.

@@ -7,13 +7,13 @@ using Rocket.Core.Common;
 namespace Rocket.Windows.Framework
 {
     public abstract partial class BaseManager<H, V, C, G> : BaseControl
-        where H : IHandler<V>
-        where V : BaseObject
+        where H : Core.IHandler<V>
+        where V : Core.BaseObject
         where C : IFormContainerEditor<V>
         where G : IFormGridView<V>
     {
 
-        private IHandler<V> _dataHandler;
+        private Core.IHandler<V> _dataHandler;
         private IFormContainerEditor<V> _dataContainer;
         private IFormGridView<V> _gridView;
 
@@ -138,7 +138,7 @@ namespace Rocket.Windows.Framework
             // RocketBindingSourceChanged see the new row.
             this._dataContainer.SetRocketBindingSourceView((V)sender);
             this._dataContainer.RocketBindingSourceChanged(sender,e);
-            ((IRocketEditor<BindingSource>)this._dataContainer).ID = ((BaseObject)sender).Id;
+            ((IRocketEditor<BindingSource>)this._dataContainer).ID = ((Core.BaseObject)sender).Id;
         }
 
         /// <summary>
@@ -158,15 +158,15 @@ namespace Rocket.Windows.Framework
 
                     // A failed response with an empty message falls back to the generic save error
                     // text.
-                    if (result.StatusCode != StatusCodes.Ok)
-                        this.SetMessage(string.IsNullOrEmpty(result.Message) ? CoreMessages.SaveError : result.Message, MessageTypes.Error);
+                    if (result.StatusCode != StatusCodes.Successful)
+                        this.SetMessage(string.IsNullOrEmpty(result.Message) ? CoreMessages.SaveError : result.Message, Core.MessageTypes.Error);
                     else
-                        this.SetMessage(CoreMessages.SaveDone, MessageTypes.Success);
+                        this.SetMessage(CoreMessages.SaveDone, Core.MessageTypes.Success);
                 }
             }
             catch (Exception ex)
             {
-                this.SetMessage(ex.Message, MessageTypes.Error);
+                this.SetMessage(ex.Message, Core.MessageTypes.Error);
             }
         }
 
@@ -183,8 +183,8 @@ namespace Rocket.Windows.Framework
     /// to the plain editor interface.
     /// </summary>
     public abstract class BaseManager<H, V, C, G, DTO> : BaseManager<H, V, IFormContainerEditor<V>, G>
-        where H : IHandler<V>
-        where V : BaseObject
+        where H : Core.IHandler<V>
+        where V : Core.BaseObject
         where C : IFormContainerFilter<V, DTO>
         where G : IFormGridView<V>
         where DTO : class

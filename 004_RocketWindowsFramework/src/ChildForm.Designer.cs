@@ -7,7 +7,7 @@ using Rocket.Windows.Framework.Utilities;
 
 namespace Rocket.Windows.Framework
 {
-    public class ChildForm<V> : BaseForm where V : BaseObject
+    public class ChildForm<V> : BaseForm where V : Core.BaseObject
     {
         private V _ParenetObjectView;
         private DataGridViewPlus<V> DataGridViewPlusMain;

@@ -16,13 +16,13 @@ namespace Rocket.Windows.Framework
     /// <typeparam name="V">The BaseObject inherited type handled by the handler</typeparam>
     /// <typeparam name="D">The data editor control that maps the BaseObject type handled by the ContainerEditor </typeparam>
     public class ContainerEditor<H, V, D> : RocketContainer, IFormContainerEditor<V>
-        where H : IHandler<V>
-        where V : BaseObject
+        where H : Core.IHandler<V>
+        where V : Core.BaseObject
         where D : BaseDataEditor
     {
 
         private D _dataEditorControl;
-        private IHandler<V> _handler;
+        private Core.IHandler<V> _handler;
         private V _bindedView;
         private EventHandler _rocketTaskCompleted;
         private RocketBindingSourceSetted _rocketBindingSourceSetted;
@@ -31,7 +31,7 @@ namespace Rocket.Windows.Framework
         private AdminController adminController1;
         private System.ComponentModel.IContainer components = null;
 
-        public ContainerEditor(D dataEditorControl, IHandler<V> handler)
+        public ContainerEditor(D dataEditorControl, Core.IHandler<V> handler)
         {
             InitializeComponent();
             _dataEditorControl = dataEditorControl;
@@ -97,7 +97,7 @@ namespace Rocket.Windows.Framework
             }
         }
 
-        public IHandler<V> IHandler
+        public Core.IHandler<V> IHandler
         {
             get { return _handler; }
         }
@@ -212,13 +212,13 @@ namespace Rocket.Windows.Framework
             if ((view = MapIt(ID, _bindedView)) != null)
             {
                 RocketResponse response;
-                if ((response = _handler.Remove((view))).StatusCode != StatusCodes.Success)
+                if ((response = _handler.Remove((view))).StatusCode != StatusCodes.Successful)
                 {
                     // An empty handler message falls back to the default delete error text.
-                    SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.DeleteError : response.Message, MessageTypes.Error);
+                    SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.DeleteError : response.Message, Core.MessageTypes.Error);
                     return false;
                 }
-                SetMessage(CoreMessages.DeleteDone, MessageTypes.Success);
+                SetMessage(CoreMessages.DeleteDone, Core.MessageTypes.Success);
                 return true;
 
             }
@@ -232,12 +232,12 @@ namespace Rocket.Windows.Framework
             if ((view = MapIt(ID, _bindedView)) != null)
             {
                 RocketResponse response;
-                if ((response = _handler.Update((view))).StatusCode != StatusCodes.Success)
+                if ((response = _handler.Update((view))).StatusCode != StatusCodes.Successful)
                 {
-                    SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.SaveError : response.Message, MessageTypes.Error);
+                    SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.SaveError : response.Message, Core.MessageTypes.Error);
                     return false;
                 }
-                SetMessage(CoreMessages.SaveDone, MessageTypes.Success);
+                SetMessage(CoreMessages.SaveDone, Core.MessageTypes.Success);
                 return true;
 
             }
@@ -253,12 +253,12 @@ namespace Rocket.Windows.Framework
             if ((view = MapIt(0, _bindedView)) != null)
             {
                 RocketResponse response;
-                if ((response = _handler.Update((view))).StatusCode != StatusCodes.Success)
+                if ((response = _handler.Update((view))).StatusCode != StatusCodes.Successful)
                 {
-                    SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.SaveError :  response.Message, MessageTypes.Error);
+                    SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.SaveError :  response.Message, Core.MessageTypes.Error);
                     return false;
                 }
-                SetMessage(CoreMessages.SaveDone, MessageTypes.Success);
+                SetMessage(CoreMessages.SaveDone, Core.MessageTypes.Success);
                 return true;
 
             }
@@ -300,7 +300,7 @@ namespace Rocket.Windows.Framework
             _dataEditorControl.SetRocketBindingSource(ref bindingSource);
         }
 
-        public virtual T MapIt<T>(int Id, T bindedView) where T : BaseObject
+        public virtual T MapIt<T>(int Id, T bindedView) where T : Core.BaseObject
         {
 
             return _dataEditorControl.MapIt<T>(Id, bindedView);

@@ -9,8 +9,8 @@ namespace Rocket.Windows.Framework
 {
     public partial class ContainerFilter<H, V, D, DTO>
         : RocketContainer, IFormContainerFilter<V, DTO>
-        where H : IHandler<V>
-        where V : BaseObject
+        where H : Core.IHandler<V>
+        where V : Core.BaseObject
         where D : BaseDataFilter<DTO>
         where DTO : class
     {
@@ -19,7 +19,7 @@ namespace Rocket.Windows.Framework
         /// passed on to it.
         /// </summary>
         private BaseDataFilter<DTO> _dataFilterControl;
-        private IHandler<V, DTO> _handler;
+        private Core.IHandler<V, DTO> _handler;
         private V _bindedView;
 
         public ContainerFilter(D dataFilter, H handler)
@@ -28,7 +28,7 @@ namespace Rocket.Windows.Framework
 
             // Casting through object lets the handler be stored as IHandler<V, DTO>. It throws an
             // InvalidCastException when H does not also implement that interface.
-            this._handler = (IHandler<V, DTO>)(object)handler;
+            this._handler = (Core.IHandler<V, DTO>)(object)handler;
             this._dataFilterControl = dataFilter;
             this.LoadFilter(dataFilter);
 
@@ -115,7 +115,7 @@ namespace Rocket.Windows.Framework
 
         #region IFormContainerFilter<V,DTO> Members
 
-        public IHandler<V, DTO> IHandler
+        public Core.IHandler<V, DTO> IHandler
         {
             get { return this._handler; }
         }

@@ -7,8 +7,8 @@ namespace Rocket.Windows.Framework
 {
     public partial class ContainerViewer<H, V, D>
         : RocketContainer, IFormContainerViewer<V>
-        where H : IHandler<V>
-        where V : BaseObject
+        where H : Core.IHandler<V>
+        where V : Core.BaseObject
         where D : BaseDataViewer
     {
         /// <summary>
@@ -16,7 +16,7 @@ namespace Rocket.Windows.Framework
         /// one held by this container.
         /// </summary>
         private D _dataViewerControl;
-        private IHandler<V> _handler;
+        private Core.IHandler<V> _handler;
         private V _bindedView;
         private BindingSource _rocketBindingSource;
         
@@ -55,7 +55,7 @@ namespace Rocket.Windows.Framework
 
         #region IFormContainerViewer Members
 
-        public IHandler<V> IHandler
+        public Core.IHandler<V> IHandler
         {
             get { return this._handler; }
         }

@@ -14,6 +14,17 @@ namespace Rocket.Windows.Framework
     }
 
     /// <summary>
+    /// A grid of V objects loaded through a handler; EndCellEdit is raised with the grid as sender
+    /// when a cell edit ends.
+    /// </summary>
+    public interface IFormGridView<V> : IFormGridView, IGridView<V>
+    {
+        event DataGridViewCellEventHandler EndCellEdit;
+
+        new void LoadData();
+    }
+
+    /// <summary>
     /// Interface for when a view manages the display of form data.
     /// </summary>
     /// <typeparam name="T1">Type of edit form data.</typeparam>

@@ -17,7 +17,7 @@ namespace Rocket.Windows.Framework.Common
         public const string REGX_PHONE_USA = @"^\(?\s*\d{3}\s*[\)\.\-]?\s*\d{3}\s*[\-\.]?\s*\d{4}$";
         public const string REGX_SSN_USA = @"^\d{3}-\d{2}-\d{4}$";
         public const string REGX_CREDIT_CARD = @"^\d{4}-\d{4}-\d{4}-\d{4}$";
-        public const string REGX_IP_ADDRESS = @" ^(\d{1,3})\.(\d{1,3})\.(\d{1,3})\.(\d{1,3})$";
+        public const string REGX_IP_ADDRESS = @"^(\d{1,3})\.(\d{1,3})\.(\d{1,3})\.(\d{1,3})$";
         public const string REGX_EMAIL = @"^\w+([\.-]?\w+)*@\w+([\.-]?\w+)*\.(\w{2}|(com|net|org|edu|int|mil|gov|arpa|biz|aero|name|coop|info|pro|museum))$";
         public const string REGX_URL = @"http://(www\.)?([^\.]+)\.(\w{2}|(com|net|org|edu|int|mil|gov|arpa|biz|aero|name|coop|info|pro|museum))$";
         public const string REGX_ALPHABET_FROMAT_1 = @"^[a-zA-Z]+$";
