@@ -102,6 +102,10 @@ namespace Rocket.Windows.Framework
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // Mono gives the editing panel the designer's minimum of 500 at once and keeps it; the
+            // panel gets its own minimum instead, once the manager has its size.
+            splitContainerMain.SplitterDistance = Math.Max(splitContainerMain.Panel1MinSize,
+                splitContainerMain.Height - splitContainerMain.Panel2MinSize - splitContainerMain.SplitterWidth);
 
             if (LoadWhenStart)
                 this.ReLoad();

@@ -31,6 +31,8 @@ namespace Rocket.Windows.Framework
             this._handler = (Core.IHandler<V, DTO>)(object)handler;
             this._dataFilterControl = dataFilter;
             this.LoadFilter(dataFilter);
+            // As in the other containers: its own height plus the filter control's.
+            this.RocketHeight = this.Height + dataFilter.Height;
 
             adminController1.FilterClick += new EventHandler(adminController1_FilterClick);
             adminController1.LoadAllClick += new EventHandler(adminController1_LoadAllClick);
