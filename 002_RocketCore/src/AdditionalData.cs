@@ -33,7 +33,7 @@ namespace Rocket.Core
             foreach (var item in this)
             {
                 s += "<" + item.Key + ">";
-                s += item.Value;
+                s += System.Security.SecurityElement.Escape(Convert.ToString(item.Value));
                 s += "</" + item.Key + ">";
             }
             s += "</AdditionalData>";

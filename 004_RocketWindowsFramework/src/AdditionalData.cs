@@ -33,7 +33,7 @@ namespace Rocket.Windows.Framework
             foreach (KeyValuePair<string, object> pair in this)
             {
                 xml += "<" + pair.Key + ">";
-                xml += pair.Value;
+                xml += System.Security.SecurityElement.Escape(Convert.ToString(pair.Value));
                 xml += "</" + pair.Key + ">";
             }
             xml += "</AdditionalData>";

@@ -16,7 +16,6 @@ namespace SqlServerStandIn
 
         public override DbConnection CreateConnection() { return new StandInConnection(); }
         public override DbCommand CreateCommand() { return new StandInCommand(null); }
-        public override DbParameter CreateParameter() { return new Mono.Data.Sqlite.SqliteParameter(); }
 
         public object GetService(Type serviceType)
         {

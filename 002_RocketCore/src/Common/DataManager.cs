@@ -53,14 +53,14 @@ namespace Rocket.Core.Common
 
         #region String Formats
         /// <summary>
-        /// Works by dividing and taking the digits after the point. Example: LeadingZero(1, 2)
-        /// gives 0.01, so the result is "01". LeadingZero(10, 2) gives 0.1, whose string "0.1" is
-        /// one digit short, so it is padded to "0.10" and the result is "10".
+        /// Works by dividing and taking the digits after the point, written with noOfDigits
+        /// decimals in the invariant culture. Example: LeadingZero(1, 2) gives "0.01", so the
+        /// result is "01"; LeadingZero(10, 2) gives "0.10" and the result is "10".
         /// </summary>
         public static string LeadingZero(int number, int noOfDigits)
         {
             double divisor = (number / Math.Pow(10, noOfDigits));
-            string result = divisor.ToString();
+            string result = divisor.ToString("F" + noOfDigits, CultureInfo.InvariantCulture);
             if (result == "0.1")
                 result = "0.10";
             return result.Substring(result.IndexOf('.') + 1, noOfDigits);

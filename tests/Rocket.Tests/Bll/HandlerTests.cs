@@ -102,10 +102,12 @@ namespace Rocket.Tests.Bll
 
             entry.Sequence = 2;
             entry.QuestionId = size;
+            entry.Data["Dish"] = "Fish & Chips";
             Assert.Equal(StatusCodes.Successful, handler.Update(entry).StatusCode);
             entry = new HandlerReaderApplicationQuestion("A1").GetAll().Single();
             Assert.Equal(2, entry.Sequence);
             Assert.Equal("Size?", entry.QuestionText);
+            Assert.Equal("Fish & Chips", entry.Data["Dish"]);
 
             Assert.Equal(StatusCodes.Successful, handler.Remove(entry).StatusCode);
             Assert.Empty(handler.GetAll());

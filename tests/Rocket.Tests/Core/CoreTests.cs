@@ -40,6 +40,8 @@ namespace Rocket.Tests.Core
             Assert.Null(AdditionalData.Resolve(""));
             Assert.Null(AdditionalData.Resolve(null));
             Assert.Equal("", new AdditionalData().ToString());
+            var marked = new AdditionalData { { "Dish", "Fish & Chips" }, { "Rule", "a<b" } };
+            Assert.Equal(marked, AdditionalData.Resolve(marked.ToString()));
         }
 
         [Fact]
@@ -77,6 +79,12 @@ namespace Rocket.Tests.Core
             Assert.Equal(DBNull.Value, DataManager.GetDBNull(DataManager.SetMinimumdate()));
             Assert.Equal("01", DataManager.LeadingZero(1, 2));
             Assert.Equal("10", DataManager.LeadingZero(10, 2));
+            Assert.Equal("50", DataManager.LeadingZero(50, 2));
+            Assert.Equal("00", DataManager.LeadingZero(100, 2));
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Assert.Equal("00001", DataManager.LeadingZero(1, 5)); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
 
             Assert.Equal(Colour.Green, DataManager.ConvertEnum<Colour>("green", true));
             Assert.Equal(default(Colour), DataManager.ConvertEnum<Colour>("blue", true));

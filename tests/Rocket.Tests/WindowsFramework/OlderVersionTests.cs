@@ -2,6 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Linq.Expressions;
+using AutoMapper;
 using Rocket.Tests.Core;
 using Rocket.Windows.Framework;
 using Rocket.Windows.Framework.Common;
@@ -41,6 +44,76 @@ namespace Rocket.Tests.WindowsFramework
             Assert.Equal(new[] { replacement }, handler.GetAll());
             handler.RemoveAll();
             Assert.Empty(notes);
+        }
+
+        private class NoteRecord
+        {
+            public int Id { get; set; }
+            public string Text { get; set; }
+        }
+
+        // A caller hands the older handler its repository; this one keeps the records in a list.
+        private class ListRepository : IRepository<NoteRecord>
+        {
+            public readonly List<NoteRecord> Records = new List<NoteRecord>();
+            public IList<NoteRecord> GetAll() { return Records.ToList(); }
+            public IList<NoteRecord> GetAll(Expression<Func<NoteRecord, bool>> whereCondition) { return Records.Where(whereCondition.Compile()).ToList(); }
+            public NoteRecord GetSingle(Expression<Func<NoteRecord, bool>> whereCondition) { return Records.Single(whereCondition.Compile()); }
+            public IQueryable<NoteRecord> GetQueryable() { return Records.AsQueryable(); }
+            public void DeleteAll() { Records.Clear(); }
+            public long Count() { return Records.Count; }
+            public long Count(Expression<Func<NoteRecord, bool>> whereCondition) { return Records.Count(whereCondition.Compile()); }
+            public void Update(NoteRecord entity) { Records[Records.FindIndex(r => r.Id == entity.Id)] = entity; }
+            public void Delete(NoteRecord entity) { Records.RemoveAll(r => r.Id == entity.Id); }
+
+            public void Add(NoteRecord entity)
+            {
+                if (entity.Text == null) throw new InvalidOperationException("Text is required");
+                entity.Id = Records.Count + 1;
+                Records.Add(entity);
+            }
+        }
+
+        private class NoteRecordHandler : BaseHandler<Note, NoteRecord>
+        {
+            public NoteRecordHandler(IRepository<NoteRecord> repository) : base(repository) { }
+            protected override Type LogPrefix { get { return typeof(NoteRecordHandler); } }
+            public override void ForwardMap(IMappingExpression<Note, NoteRecord> mappingExpression) { }
+
+            public override void BackwardMap(IMappingExpression<NoteRecord, Note> mappingExpression)
+            {
+                mappingExpression.ForMember(dst => dst.SourcePoco, opt => opt.MapFrom(src => src));
+            }
+        }
+
+        [Fact]
+        public void OlderHandlerAddsUpdatesListsAndRemovesThroughItsRepository()
+        {
+            var repository = new ListRepository();
+            var handler = new NoteRecordHandler(repository);
+
+            Assert.Equal("Record Adding is Successfully Completed!!", handler.Update(new Note { Id = 0, Text = "first" }).Message);
+            handler.Update(new Note { Id = 0, Text = "second" });
+            var first = handler.GetAll()[0];
+            Assert.Equal("first", first.Text);
+            first.Text = "changed";
+            Assert.Equal("Record Updating is Successfully Completed!!", handler.Update(first).Message);
+            Assert.Equal(new[] { "changed", "second" }, repository.Records.Select(r => r.Text));
+
+            Assert.Equal(StatusCodes.Successful, handler.Remove(handler.GetAll()[1]).StatusCode);
+            Assert.Equal(new[] { 1 }, handler.GetAll().Select(n => n.Id));
+            var refused = handler.Update(new Note { Id = 0 });
+            Assert.Equal(StatusCodes.Failed, refused.StatusCode);
+            Assert.Equal("Operation is Failed\r\nError: Text is required", refused.Message);
+            Assert.Equal(StatusCodes.Successful, handler.RemoveAll().StatusCode);
+            Assert.Empty(handler.GetAll());
+        }
+
+        [Fact]
+        public void AdditionalDataRoundTripsMarkedValues()
+        {
+            var marked = new AdditionalData { { "Dish", "Fish & Chips" }, { "Rule", "a<b" } };
+            Assert.Equal(marked, AdditionalData.Resolve(marked.ToString()));
         }
 
         [Fact]
