@@ -22,6 +22,10 @@ namespace Rocket.Windows.Framework.Utilities
         private EventHandler<KeyRejectedEventArgs> _KeyRejected;
         private EventHandler<PasteEventArgs> _PasteRejected;
         private string defaultText;
+        /// <summary>
+        /// The key of the last KeyDown, which KeyPress reports when it rejects that key's character.
+        /// </summary>
+        private Keys lastKeyDown;
         #endregion
 
         #region Events
@@ -351,11 +355,33 @@ namespace Rocket.Windows.Framework.Utilities
                 {
                     return;
                 }
-                // Marking the key handled stops the text box inserting it. KeyRejected is not
-                // raised here.
+                // Marking the key handled stops the text box inserting it; KeyRejected reports it.
                 e.Handled = true;
+                OnKeyRejected(new KeyRejectedEventArgs(this.lastKeyDown));
             }
 
+        }
+
+        /// <summary>
+        /// Raises the <see cref="E:System.Windows.Forms.Control.KeyDown"/> event.
+        /// </summary>
+        /// <param name="e">A <see cref="T:System.Windows.Forms.KeyEventArgs"/> that contains the event data.</param>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            this.lastKeyDown = e.KeyCode;
+            base.OnKeyDown(e);
+
+            // Mono's text box pastes on the paste keys itself and never gets WM_PASTE, so the
+            // paste is checked here too; a refused paste suppresses the key.
+            if (e.KeyData == (Keys.Control | Keys.V) || e.KeyData == (Keys.Shift | Keys.Insert))
+            {
+                PasteEventArgs pasteValidation = CheckPasteValid();
+                if (pasteValidation.RejectReason != PasteRejectReasons.Accepted)
+                {
+                    e.SuppressKeyPress = true;
+                    OnPasteRejected(pasteValidation);
+                }
+            }
         }
 
         /// <summary>
@@ -415,7 +441,8 @@ namespace Rocket.Windows.Framework.Utilities
         /// <param name="m">The generated <see cref="T:System.Windows.Forms.Message"/>.</param>
         protected override void WndProc(ref Message m)
         {
-            // Pastes bypass KeyPress, so they are intercepted here at the window message level.
+            // Pastes bypass KeyPress, so on Windows they are intercepted here at the window
+            // message level.
             if (m.Msg == WM_PASTE)
             {
                 PasteEventArgs pasteValidation = CheckPasteValid();

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
@@ -28,14 +29,7 @@ namespace Rocket.Tests.WindowsFramework
 
         private class TypedBox : NumericTextBox
         {
-            public bool Rejects(char key)
-            {
-                var e = new KeyPressEventArgs(key);
-                OnKeyPress(e);
-                return e.Handled;
-            }
-
-            public void Paste(string text)
+            public void PasteMessage(string text)
             {
                 Clipboard.SetText(text);
                 var m = Message.Create(Handle, WM_PASTE, IntPtr.Zero, IntPtr.Zero);
@@ -48,6 +42,23 @@ namespace Rocket.Tests.WindowsFramework
         internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Sends keys or clicks to the display as a user does, and lets the forms handle them.
+        /// </summary>
+        internal static void Xdotool(string arguments)
+        {
+            using (var process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }))
+                while (!process.HasExited) Application.DoEvents();
+            DateTime until = DateTime.Now.AddMilliseconds(300);
+            while (DateTime.Now < until) Application.DoEvents();
+        }
+
+        internal static void ClickOn(Control control)
+        {
+            Point point = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+            Xdotool("mousemove " + point.X + " " + point.Y + " click 1");
         }
 
         internal static BaseForm Show(Control content)
@@ -163,23 +174,56 @@ namespace Rocket.Tests.WindowsFramework
         public void NumericTextBoxTakesDigitsOnly()
         {
             var box = new TypedBox();
-            using (Show(box))
+            var panel = new Panel();
+            panel.Controls.Add(box);
+            using (Show(panel))
             {
                 Assert.Equal("0", box.Text);
-                Assert.False(box.Rejects('7'));
-                Assert.False(box.Rejects('\b'));
-                Assert.True(box.Rejects('a'));
+                var keys = new System.Collections.Generic.List<Keys>();
+                box.KeyRejected += (s, e) => keys.Add(e.Key);
+                box.Text = "";
+                ClickOn(box);
+                Xdotool("type 12a3");
+                Assert.Equal("123", box.Text);
+                Assert.Equal(Keys.A, Assert.Single(keys));
 
                 NumericTextBox.PasteEventArgs rejected = null;
                 box.PasteRejected += (s, e) => rejected = e;
+                Clipboard.SetText("45x");
+                Xdotool("key ctrl+v");
+                Assert.Equal(NumericTextBox.PasteRejectReasons.InvalidCharacter, rejected.RejectReason);
+                Assert.Equal("123", box.Text);
+                Clipboard.SetText("45");
+                Xdotool("key ctrl+v");
+                Assert.Equal("12345", box.Text);
+
+                rejected = null;
                 box.Text = "12";
-                box.Paste("3x");
+                box.PasteMessage("3x");
                 Assert.Equal(NumericTextBox.PasteRejectReasons.InvalidCharacter, rejected.RejectReason);
                 Assert.Equal("12", box.Text);
 
                 box.Text = "";
                 box.Leave();
                 Assert.Equal("0", box.Text);
+            }
+        }
+
+        [Fact]
+        public void ButtonPlusRaisesItsClickAndShowsItsText()
+        {
+            var button = new ButtonPlus();
+            button.Text = "Go";
+            int clicks = 0;
+            button.Click += (s, e) => clicks++;
+            var panel = new Panel();
+            panel.Controls.Add(button);
+            using (Show(panel))
+            {
+                var face = Find<Button>(button, "buttonMain");
+                ClickOn(face);
+                Assert.Equal(1, clicks);
+                Assert.Equal("Go", face.Text);
             }
         }
 

@@ -113,6 +113,35 @@ namespace Rocket.Tests.WindowsFramework
         }
 
         [Fact]
+        public void SearchBoxShowsTheMatchingRowsAcrossReloads()
+        {
+            HandlerTests.AddQuestion("What colour?");
+            HandlerTests.AddQuestion("What size?");
+            QuestionEditor editor;
+            DataGridViewPlus<QuestionView> grid;
+            var manager = QuestionManager(out editor, out grid);
+            using (Show(manager))
+            {
+                var search = Find<TextBox>(manager, "textBoxSearch");
+                Assert.True(search.Visible);
+                Assert.True(search.Bottom <= grid.Top);
+                ClickOn(search);
+                Xdotool("type size");
+                Assert.Equal(new[] { "What size?" }, Rows(grid, q => q.Text));
+                Assert.Equal("What size?", editor.TextBox.Text);
+
+                editor.TextBox.Text = "Shoe size?";
+                Click(manager, "buttonCreateNew");
+                Assert.Equal(new[] { "Shoe size?", "What size?" }, Rows(grid, q => q.Text));
+
+                Xdotool("type zz");
+                Assert.Empty(grid.Rows);
+                search.Text = "";
+                Assert.Equal(3, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void RefusedChangesShowTheHandlersMessageAndLeaveTheGrid()
         {
             HandlerTests.AddQuestion("Colour?");
@@ -151,6 +180,7 @@ namespace Rocket.Tests.WindowsFramework
             using (Show(manager))
             {
                 Assert.Empty(grid.Rows);
+                Assert.False(Find<TextBox>(manager, "textBoxSearch").Visible);
 
                 filter.Word.Text = "colour";
                 Click(filterContainer, "buttonFilter");
