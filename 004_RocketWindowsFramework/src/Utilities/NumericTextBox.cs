@@ -372,15 +372,16 @@ namespace Rocket.Windows.Framework.Utilities
             base.OnKeyDown(e);
 
             // Mono's text box pastes on the paste keys itself and never gets WM_PASTE, so the
-            // paste is checked here too; a refused paste suppresses the key.
+            // paste is checked here too and the key is suppressed; an accepted paste inserts the
+            // text it checked, so the clipboard is read once.
             if (e.KeyData == (Keys.Control | Keys.V) || e.KeyData == (Keys.Shift | Keys.Insert))
             {
                 PasteEventArgs pasteValidation = CheckPasteValid();
+                e.SuppressKeyPress = true;
                 if (pasteValidation.RejectReason != PasteRejectReasons.Accepted)
-                {
-                    e.SuppressKeyPress = true;
                     OnPasteRejected(pasteValidation);
-                }
+                else
+                    this.Paste(pasteValidation.ClipboardText);
             }
         }
 

@@ -196,6 +196,9 @@ namespace Rocket.Tests.WindowsFramework
                 Clipboard.SetText("45");
                 Xdotool("key ctrl+v");
                 Assert.Equal("12345", box.Text);
+                Xdotool("key ctrl+v");
+                Assert.Equal("1234545", box.Text);
+                Assert.Equal(Keys.A, Assert.Single(keys));
 
                 rejected = null;
                 box.Text = "12";
