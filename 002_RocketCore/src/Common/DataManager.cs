@@ -638,10 +638,10 @@ namespace Rocket.Core.Common
 
         /// <summary>
         /// For Nullable&lt;T&gt; targets, null gives null and other values go through
-        /// Convert.ChangeType on the underlying type. Other targets are converted only when the
-        /// text parses as a number, and every error gives default(T). Examples:
-        /// ConvertAny&lt;int&gt;("12") gives 12, ConvertAny&lt;int&gt;("1.5") gives 0, and
-        /// ConvertAny&lt;bool&gt;("true") gives false.
+        /// Convert.ChangeType on the underlying type. Numeric targets are converted only when the
+        /// text parses as a number, other targets as they are, and every error gives default(T).
+        /// Examples: ConvertAny&lt;int&gt;("12") gives 12, ConvertAny&lt;int&gt;("1.5") gives 0, and
+        /// ConvertAny&lt;bool&gt;("true") gives true.
         /// </summary>
         public static T ConvertAny<T>(Object param)
         {
@@ -663,7 +663,8 @@ namespace Rocket.Core.Common
                 }
 
                 //Not nullable.
-                if (param != null && IsNumber(param.ToString()))
+                TypeCode typeCode = Type.GetTypeCode(typeof(T));
+                if (param != null && (IsNumber(param.ToString()) || typeCode < TypeCode.SByte || typeCode > TypeCode.Decimal))
                     Value = (T)Convert.ChangeType(param, typeof(T));
             }
             catch

@@ -698,7 +698,10 @@ namespace Rocket.Windows.Framework.Common
 
                 if (param != null)
                 {
-                    if (IsNumber(param.ToString()))
+                    // Only a numeric target needs number text; a string, DateTime or bool target
+                    // takes the value as it is.
+                    TypeCode typeCode = Type.GetTypeCode(typeof(T));
+                    if (IsNumber(param.ToString()) || typeCode < TypeCode.SByte || typeCode > TypeCode.Decimal)
                         retVal = (T)Convert.ChangeType(param, typeof(T));
                 }
 

@@ -12,7 +12,8 @@ namespace Rocket.Windows.Framework.Common
         public static List<string> UnzipFile(String fileName)
         {
             
-            ZipInputStream s = new ZipInputStream(File.OpenRead(fileName));
+            using (ZipInputStream s = new ZipInputStream(File.OpenRead(fileName)))
+            {
               
                
                 ZipEntry theEntry;
@@ -51,32 +52,35 @@ namespace Rocket.Windows.Framework.Common
                     // Entries with an empty file name are directory entries and produce no file.
                     if (fileName1 != String.Empty)
                     {
-                         FileStream streamWriter = File.Create(targetPath);
-                         fileNames.Add(theEntry.Name);
-        
-                        int size = 2048;
-                        byte[] data = new byte[2048];
-                        while (true)
+                        using (FileStream streamWriter = File.Create(targetPath))
                         {
-                            // Read returns 0 at the end of the current entry, which ends the copy
-                            // loop for that entry.
-                            size = s.Read(data, 0, data.Length);
-                            if (size > 0)
-                            {
-                                streamWriter.Write(data, 0, size);
-                            }
-                            else
-                            {
-                                break;
-                            }
-                        }
+                             fileNames.Add(theEntry.Name);
         
-                        streamWriter.Close();
+                            int size = 2048;
+                            byte[] data = new byte[2048];
+                            while (true)
+                            {
+                                // Read returns 0 at the end of the current entry, which ends the copy
+                                // loop for that entry.
+                                size = s.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
+        
+                            streamWriter.Close();
+                        }
                     }
                 }
                 s.Close();
                 // Returns the entry names as stored in the archive, not the full paths written.
                 return fileNames;
+            }
            
             
             
@@ -91,34 +95,38 @@ namespace Rocket.Windows.Framework.Common
             if (sourceFileList != null && sourceFileList.Count > 0)
             {
                 Crc32 crc = new Crc32();
-                ZipOutputStream s = new ZipOutputStream(File.Create(desFilePath));
-         s.SetLevel(6);
-
-                foreach (String file in sourceFileList)
+                using (ZipOutputStream s = new ZipOutputStream(File.Create(desFilePath)))
                 {
-                    //Open File that needed to be zipped!
-                    FileStream fs = File.OpenRead(file);
-                    // The whole file is loaded into memory, so its size must fit in a single byte
-                    // array.
-                    byte[] buffer = new byte[fs.Length];
-                    fs.Read(buffer, 0, buffer.Length);
-                    ZipEntry entry = new ZipEntry(file.Replace(dirName, ""));
-                    entry.DateTime = DateTime.Now;
-                    entry.Size = fs.Length;
+             s.SetLevel(6);
 
-                    fs.Close();
-                    // The CRC is reset for each file so every entry gets its own checksum.
-                    crc.Reset();
-                    crc.Update(buffer);
-                    entry.Crc = crc.Value;
+                    foreach (String file in sourceFileList)
+                    {
+                        //Open File that needed to be zipped!
+                        using (FileStream fs = File.OpenRead(file))
+                        {
+                            // The whole file is loaded into memory, so its size must fit in a single byte
+                            // array.
+                            byte[] buffer = new byte[fs.Length];
+                            fs.Read(buffer, 0, buffer.Length);
+                            ZipEntry entry = new ZipEntry(file.Replace(dirName, ""));
+                            entry.DateTime = DateTime.Now;
+                            entry.Size = fs.Length;
 
-                    s.PutNextEntry(entry);
-                    s.Write(buffer, 0, buffer.Length);
+                            fs.Close();
+                            // The CRC is reset for each file so every entry gets its own checksum.
+                            crc.Reset();
+                            crc.Update(buffer);
+                            entry.Crc = crc.Value;
 
+                            s.PutNextEntry(entry);
+                            s.Write(buffer, 0, buffer.Length);
+                        }
+
+                    }
+                    // Finish writes the central directory; without it the archive cannot be read.
+                    s.Finish();
+                    s.Close();
                 }
-                // Finish writes the central directory; without it the archive cannot be read.
-                s.Finish();
-                s.Close();
                 return true;
             }
             throw new Exception("Source File List is empty, the operation is aborted" );
@@ -132,28 +140,32 @@ namespace Rocket.Windows.Framework.Common
             {
                 String[] filenames = sourceFileList;
                 Crc32 crc = new Crc32();
-                ZipOutputStream s = new ZipOutputStream(File.Create(desFilePath));
-         s.SetLevel(6);
-
-                foreach (String file in filenames)
+                using (ZipOutputStream s = new ZipOutputStream(File.Create(desFilePath)))
                 {
-                    //Open File that needed to be zipped!
-                    FileStream fs = File.OpenRead(file);
-                    byte[] buffer = new byte[fs.Length];
-                    fs.Read(buffer, 0, buffer.Length);
-                    ZipEntry entry = new ZipEntry(file);
-                    entry.DateTime = DateTime.Now;
-                    entry.Size = fs.Length;
-                    fs.Close();
-                    crc.Reset();
-                    crc.Update(buffer);
-                    entry.Crc = crc.Value;
-                    s.PutNextEntry(entry);
-                    s.Write(buffer, 0, buffer.Length);
+             s.SetLevel(6);
 
+                    foreach (String file in filenames)
+                    {
+                        //Open File that needed to be zipped!
+                        using (FileStream fs = File.OpenRead(file))
+                        {
+                            byte[] buffer = new byte[fs.Length];
+                            fs.Read(buffer, 0, buffer.Length);
+                            ZipEntry entry = new ZipEntry(file);
+                            entry.DateTime = DateTime.Now;
+                            entry.Size = fs.Length;
+                            fs.Close();
+                            crc.Reset();
+                            crc.Update(buffer);
+                            entry.Crc = crc.Value;
+                            s.PutNextEntry(entry);
+                            s.Write(buffer, 0, buffer.Length);
+                        }
+
+                    }
+                    s.Finish();
+                    s.Close();
                 }
-                s.Finish();
-                s.Close();
                 return true;
                 
             }

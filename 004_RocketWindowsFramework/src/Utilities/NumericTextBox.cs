@@ -337,8 +337,8 @@ namespace Rocket.Windows.Framework.Utilities
             string charKey = e.KeyChar.ToString();
 
             // Digits always pass. Other characters pass only if they equal the current culture's
-            // decimal separator, group separator or negative sign, or are backspace, or a space
-            // when AllowSpace is set. Nothing checks their position or count, so "1-2.3.4" can be
+            // decimal separator, group separator or negative sign, or are backspace or the
+            // characters of Ctrl+C, Ctrl+V and Ctrl+X, or a space when AllowSpace is set. Nothing checks their position or count, so "1-2.3.4" can be
             // typed.
             if (!char.IsDigit(e.KeyChar))
             {
@@ -346,8 +346,9 @@ namespace Rocket.Windows.Framework.Utilities
                 {
                     return;
                 }
-                // Character 8 is backspace; without this the user could not delete characters.
-                if (e.KeyChar == 8)
+                // Character 8 is backspace, and 3, 22 and 24 come with Ctrl+C, Ctrl+V and Ctrl+X;
+                // without this the user could not delete, copy, paste or cut characters.
+                if (e.KeyChar == 8 || e.KeyChar == 3 || e.KeyChar == 22 || e.KeyChar == 24)
                 {
                     return;
                 }

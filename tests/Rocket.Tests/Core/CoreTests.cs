@@ -90,6 +90,7 @@ namespace Rocket.Tests.Core
             Assert.Equal(default(Colour), DataManager.ConvertEnum<Colour>("blue", true));
             Assert.Equal(12, DataManager.ConvertAny<int>("12"));
             Assert.Equal(0, DataManager.ConvertAny<int>("twelve"));
+            Assert.True(DataManager.ConvertAny<bool>("true"));
             Assert.Null(DataManager.ConvertAny<int?>(null));
         }
 

@@ -198,6 +198,9 @@ namespace Rocket.Tests.WindowsFramework
                 Assert.Equal("12345", box.Text);
                 Xdotool("key ctrl+v");
                 Assert.Equal("1234545", box.Text);
+                box.SelectAll();
+                Xdotool("key ctrl+c");
+                Assert.Equal("1234545", Clipboard.GetText());
                 Assert.Equal(Keys.A, Assert.Single(keys));
 
                 rejected = null;

@@ -162,6 +162,7 @@ namespace Rocket.Tests.WindowsFramework
             Assert.False(DataManager.ValidatePattern("1234a", RegXPatterns.IsUSAZip));
             Assert.True(DataManager.ValidatePattern("123-45-6789", RegXPatterns.IsUSASSNumber));
             Assert.False(DataManager.ValidatePattern("", RegXPatterns.IsUSASSNumber));
+            Assert.Equal(new DateTime(2020, 1, 2), DataManager.ConvertAny<DateTime>("2020-01-02"));
         }
     }
 }
