@@ -20,7 +20,7 @@ namespace Rocket.Core
             doc.LoadXml(from);
             var _this = new AdditionalData();
             foreach (XmlNode node in doc.ChildNodes[0].ChildNodes)
-                _this.Add(node.Name, node.InnerText);
+                _this.Add(XmlConvert.DecodeName(node.Name), node.InnerText);
             return _this;
 
 
@@ -32,9 +32,9 @@ namespace Rocket.Core
             String s = "<AdditionalData>";
             foreach (var item in this)
             {
-                s += "<" + item.Key + ">";
+                s += "<" + XmlConvert.EncodeName(item.Key) + ">";
                 s += System.Security.SecurityElement.Escape(Convert.ToString(item.Value));
-                s += "</" + item.Key + ">";
+                s += "</" + XmlConvert.EncodeName(item.Key) + ">";
             }
             s += "</AdditionalData>";
             return s;

@@ -53,14 +53,16 @@ namespace Rocket.Core
 
         #endregion
         /// <summary>
-        /// Case-insensitive substring search over every public property, including Id, IsNew and
-        /// SourcePoco. A null query throws. Example: "fal" matches any object whose IsNew is false.
+        /// Case-insensitive substring search over the public properties, leaving out those marked
+        /// Browsable(false) such as Id, IsNew and SourcePoco. A null query throws.
         /// </summary>
         public virtual bool FoundIt(string query)
         {
             var entityProps = GetType().GetProperties();
             foreach (var prop in entityProps)
             {
+                var browsable = (BrowsableAttribute)Attribute.GetCustomAttribute(prop, typeof(BrowsableAttribute));
+                if (browsable != null && !browsable.Browsable) continue;
                 var value = prop.GetValue(this, null);
                 if (value == null) continue;
 

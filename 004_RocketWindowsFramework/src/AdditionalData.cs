@@ -19,7 +19,7 @@ namespace Rocket.Windows.Framework
             AdditionalData data = new AdditionalData();
             foreach (XmlNode xmlNode in xmlDocument.ChildNodes[0].ChildNodes)
             {
-                data.Add(xmlNode.Name, xmlNode.InnerText);
+                data.Add(XmlConvert.DecodeName(xmlNode.Name), xmlNode.InnerText);
             }
             return data;
         }
@@ -32,9 +32,9 @@ namespace Rocket.Windows.Framework
             string xml = "<AdditionalData>";
             foreach (KeyValuePair<string, object> pair in this)
             {
-                xml += "<" + pair.Key + ">";
+                xml += "<" + XmlConvert.EncodeName(pair.Key) + ">";
                 xml += System.Security.SecurityElement.Escape(Convert.ToString(pair.Value));
-                xml += "</" + pair.Key + ">";
+                xml += "</" + XmlConvert.EncodeName(pair.Key) + ">";
             }
             xml += "</AdditionalData>";
             return xml;

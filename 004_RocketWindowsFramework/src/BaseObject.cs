@@ -39,6 +39,9 @@ namespace Rocket.Windows.Framework
         {
             foreach (PropertyInfo x in GetType().GetProperties())
             {
+                // SourcePoco, Data and Id are kept out of the grid, and out of the search.
+                var show = (ShowInGridAttribute)Attribute.GetCustomAttribute(x, typeof(ShowInGridAttribute));
+                if (show != null && !show.ColumnVisible) continue;
                 var val = x.GetValue(this, null);
 
                 if (val != null)

@@ -40,7 +40,7 @@ namespace Rocket.Tests.Core
             Assert.Null(AdditionalData.Resolve(""));
             Assert.Null(AdditionalData.Resolve(null));
             Assert.Equal("", new AdditionalData().ToString());
-            var marked = new AdditionalData { { "Dish", "Fish & Chips" }, { "Rule", "a<b" } };
+            var marked = new AdditionalData { { "Dish", "Fish & Chips" }, { "Rule", "a<b" }, { "Answer Code", "7" } };
             Assert.Equal(marked, AdditionalData.Resolve(marked.ToString()));
         }
 

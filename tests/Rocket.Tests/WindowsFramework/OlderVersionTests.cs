@@ -112,7 +112,7 @@ namespace Rocket.Tests.WindowsFramework
         [Fact]
         public void AdditionalDataRoundTripsMarkedValues()
         {
-            var marked = new AdditionalData { { "Dish", "Fish & Chips" }, { "Rule", "a<b" } };
+            var marked = new AdditionalData { { "Dish", "Fish & Chips" }, { "Rule", "a<b" }, { "Answer Code", "7" } };
             Assert.Equal(marked, AdditionalData.Resolve(marked.ToString()));
         }
 
