@@ -32,7 +32,7 @@ namespace Rocket.Bll
 
             Mapper.CreateMap<Question, QuestionView>()
                 .ForMember(dst => dst.Id, opt => opt.MapFrom(src => src.QuestionId))
-                .ForMember(dst => dst.Data, opt => opt.UseValue(new AdditionalData()));
+                .ForMember(dst => dst.Data, opt => opt.MapFrom(src => new AdditionalData()));
         }
     }
 }

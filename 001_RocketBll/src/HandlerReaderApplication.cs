@@ -30,7 +30,7 @@ namespace Rocket.Bll
 
             Mapper.CreateMap<ReaderApplication, ReaderApplicationView>()
                 .ForMember(dst => dst.Id, opt => opt.MapFrom(src => src.ReaderApplicationId))
-                .ForMember(dst => dst.Data, opt => opt.UseValue(new AdditionalData()));
+                .ForMember(dst => dst.Data, opt => opt.MapFrom(src => new AdditionalData()));
         }
     }
 }

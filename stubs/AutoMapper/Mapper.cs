@@ -1,6 +1,6 @@
 // Stand-in for the old static AutoMapper API (4.x and before), which NuGet no longer serves.
 // Written from this project's callers: only the members they call. Same-named plain-data
-// properties are copied by convention; ForMember configures MapFrom, UseValue or Ignore.
+// properties are copied by convention; ForMember configures MapFrom or Ignore.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +13,6 @@ namespace AutoMapper
     public interface IMemberConfigurationExpression<TSource>
     {
         void MapFrom<TMember>(Func<TSource, TMember> sourceMember);
-        void UseValue(object value);
         void Ignore();
     }
 
@@ -151,8 +150,6 @@ namespace AutoMapper
                     catch (NullReferenceException) { return null; }
                 };
             }
-
-            public void UseValue(object value) { Resolve = src => value; }
 
             public void Ignore() { Ignored = true; }
         }

@@ -47,6 +47,9 @@ namespace Rocket.Tests.Bll
             AddQuestion("second");
             var handler = new HandlerQuestion();
             Assert.Equal(new[] { "first", "second" }, handler.GetAll().Select(q => q.Text).OrderBy(t => t));
+            var listed = handler.GetAll();
+            listed[0].Data["Note"] = "only the first";
+            Assert.Empty(listed[1].Data);
 
             var first = handler.GetAll().Single(q => q.Text == "first");
             first.Text = "changed";
@@ -68,6 +71,8 @@ namespace Rocket.Tests.Bll
             var handler = new HandlerReaderApplication();
             var alpha = handler.GetAll().Single(a => a.Code == "A1");
             Assert.Equal("Alpha", alpha.Name);
+            alpha.Data["Note"] = "only Alpha";
+            Assert.Empty(handler.GetAll().Single(a => a.Code == "B2").Data);
 
             alpha.Name = "Alpha Two";
             Assert.Equal(StatusCodes.Successful, handler.Update(alpha).StatusCode);
