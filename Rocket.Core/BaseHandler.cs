@@ -51,31 +51,28 @@ namespace Rocket.Core
 
         public virtual RocketResponse Update(V entity)
         {
-            string modaliti = "Operation";
+            string operationName = "Operation";
             try
             {
-                // V derives from BaseObject, which implements IObject, so this cast cannot fail
-                // for a non-null entity.
-                IObject ib = (IObject)entity;
-                if (!ib.IsNew)
+                if (!entity.IsNew)
                 {
                     // Mapping onto the record held in SourcePoco keeps that record instance, so
                     // fields the map does not touch keep their stored values.
-                    _repository.Update(Mapper.Map<V, D>(entity, (D)ib.SourcePoco));
-                    modaliti = "Record Updating";
+                    _repository.Update(Mapper.Map<V, D>(entity, (D)entity.SourcePoco));
+                    operationName = "Record Updating";
                 }
                 else
                 {
                     // New objects get a fresh record built from the mapping instead.
                     _repository.Add(Mapper.Map<V, D>(entity));
-                    modaliti = "Record Adding";
+                    operationName = "Record Adding";
                 }
-                return new RocketResponse(StatusCodes.Successful, modaliti + " is Successfully Completed!!");
+                return new RocketResponse(StatusCodes.Successful, operationName + " is Successfully Completed!!");
             }
             catch (Exception ex)
             {
                 LogError("Error updating record ", ex);
-                return new RocketResponse(StatusCodes.Failed, modaliti + " is Failed" + "\r\n" + "Error: " + ex.Message);
+                return new RocketResponse(StatusCodes.Failed, operationName + " is Failed" + "\r\n" + "Error: " + ex.Message);
             }
         }
 
@@ -138,10 +135,9 @@ namespace Rocket.Core
 
             try
             {
-                IObject ib = (IObject)entity;
                 // Deletion works on the stored record in SourcePoco after the screen values are
                 // copied onto it.
-                _repository.Delete(Mapper.Map<V, D>(entity, (D)ib.SourcePoco));
+                _repository.Delete(Mapper.Map<V, D>(entity, (D)entity.SourcePoco));
                 return new RocketResponse(StatusCodes.Successful, "Removing the Record is Successfully Completed!!");
             }
             catch (Exception ex)

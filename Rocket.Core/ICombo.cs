@@ -10,6 +10,6 @@ namespace Rocket.Core
         /// 2.Relative handler must be regiested for binding the combobox itemsource
         /// </summary>
         /// <typeparam name="H"></typeparam>
-        void LoadData<H, V>(IHandler<V> _hadler) where H : IHandler<V> where V : BaseObject;
+        void LoadData<H, V>(IHandler<V> handler) where H : IHandler<V> where V : BaseObject;
     }
 }

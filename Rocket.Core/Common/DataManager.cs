@@ -59,8 +59,8 @@ namespace Rocket.Core.Common
         /// </summary>
         public static string LeadingZero(int number, int noOfDigits)
         {
-            double divisor = (number / Math.Pow(10, noOfDigits));
-            string result = divisor.ToString("F" + noOfDigits, CultureInfo.InvariantCulture);
+            double fraction = (number / Math.Pow(10, noOfDigits));
+            string result = fraction.ToString("F" + noOfDigits, CultureInfo.InvariantCulture);
             if (result == "0.1")
                 result = "0.10";
             return result.Substring(result.IndexOf('.') + 1, noOfDigits);
@@ -314,10 +314,7 @@ namespace Rocket.Core.Common
         {
             if (objValue == DBNull.Value)
             {
-                DateTime datetimeNull;
-                datetimeNull = new DateTime();
-                datetimeNull = DateTime.MinValue;
-                return datetimeNull;
+                return DateTime.MinValue;
             }
             else
                 return (DateTime)objValue;
@@ -620,13 +617,13 @@ namespace Rocket.Core.Common
         /// Any failure gives default(T). That covers a null name, an unknown name, and a T that is
         /// not an enum. A numeric string parses even when no member has that value.
         /// </summary>
-        public static T ConvertEnum<T>(string comaprer, bool ignoreCase)
+        public static T ConvertEnum<T>(string value, bool ignoreCase)
         {
             T result;
 
             try
             {
-                result = (T)Enum.Parse(typeof(T), comaprer, ignoreCase);
+                result = (T)Enum.Parse(typeof(T), value, ignoreCase);
             }
             catch
             {
