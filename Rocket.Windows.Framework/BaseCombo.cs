@@ -14,10 +14,10 @@ namespace Rocket.Windows.Framework
         /// Replaces DataSource with whatever the handler's GetAll returns, so previously bound
         /// items are dropped.
         /// </summary>
-        public virtual void LoadData<H, V>(Core.IHandler<V> _hadler)
+        public virtual void LoadData<H, V>(Core.IHandler<V> handler)
            where H : Core.IHandler<V>
            where V:Core.BaseObject{
-            DataSource = _hadler.GetAll();
+            DataSource = handler.GetAll();
         }
         #endregion
     }

@@ -22,7 +22,7 @@ namespace Rocket.Windows.Framework
         /// <summary>
         /// This method helps to set the successor of the command.
         /// When extended classes will be created, successors can be
-        /// declared manuaaay using this method.
+        /// declared manually using this method.
         /// </summary>
         /// <param name="successor">Successor of this command</param>
         public void SetSuccessor(BaseCommand successor)

@@ -36,14 +36,13 @@ namespace Rocket.Windows.Framework
             string operationName = "Operation";
             try
             {
-                IObject objEntity = (IObject)entity;
                 // An Id greater than zero means the record exists and is updated; zero or a
                 // negative Id adds a new record.
-                if (objEntity.Id > 0)
+                if (entity.Id > 0)
                 {
                     // Mapping onto SourcePoco reuses the stored record the object came from, so it
                     // must hold a D or the cast fails.
-                    _repository.Update(Mapper.Map<V,D>(entity, (D)(objEntity.SourcePoco)));
+                    _repository.Update(Mapper.Map<V,D>(entity, (D)entity.SourcePoco));
                     operationName = "Record Updating";
                 }
                 else
@@ -101,10 +100,9 @@ namespace Rocket.Windows.Framework
         {
             try
             {
-                IObject objEntity = (IObject)entity;
                 // The object is mapped onto its SourcePoco before deleting, so SourcePoco must
                 // hold the stored record.
-                _repository.Delete(Mapper.Map<V, D>(entity, (D)(objEntity.SourcePoco)));
+                _repository.Delete(Mapper.Map<V, D>(entity, (D)entity.SourcePoco));
                 return new RaptorResponse(StatusCodes.Successful, "Removing the Record is Successfully Completed!!");
             }
             catch (Exception ex)

@@ -26,8 +26,7 @@ namespace Rocket.Windows.Framework
         {
             try
             {
-                IObject obj1 = entity;
-                if (obj1.Id > 0)
+                if (entity.Id > 0)
                 {
                     int old = _repository.FindIndex(x => x.Id == entity.Id);
                     _repository[old] = entity;
@@ -77,8 +76,7 @@ namespace Rocket.Windows.Framework
         {
             try
             {
-                IObject obj1 = entity;
-                if (obj1.Id > 0)
+                if (entity.Id > 0)
                 {
                     V Old = _repository.Find(x => x.Id == entity.Id);
                     _repository.Remove(Old);

@@ -212,7 +212,7 @@ namespace Rocket.Windows.Framework
             if ((view = MapIt(ID, _bindedView)) != null)
             {
                 RocketResponse response;
-                if ((response = _handler.Remove((view))).StatusCode != StatusCodes.Successful)
+                if ((response = _handler.Remove(view)).StatusCode != StatusCodes.Successful)
                 {
                     // An empty handler message falls back to the default delete error text.
                     SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.DeleteError : response.Message, Core.MessageTypes.Error);
@@ -232,7 +232,7 @@ namespace Rocket.Windows.Framework
             if ((view = MapIt(ID, _bindedView)) != null)
             {
                 RocketResponse response;
-                if ((response = _handler.Update((view))).StatusCode != StatusCodes.Successful)
+                if ((response = _handler.Update(view)).StatusCode != StatusCodes.Successful)
                 {
                     SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.SaveError : response.Message, Core.MessageTypes.Error);
                     return false;
@@ -253,7 +253,7 @@ namespace Rocket.Windows.Framework
             if ((view = MapIt(0, _bindedView)) != null)
             {
                 RocketResponse response;
-                if ((response = _handler.Update((view))).StatusCode != StatusCodes.Successful)
+                if ((response = _handler.Update(view)).StatusCode != StatusCodes.Successful)
                 {
                     SetMessage(string.IsNullOrEmpty(response.Message) ? CoreMessages.SaveError :  response.Message, Core.MessageTypes.Error);
                     return false;

@@ -66,7 +66,6 @@ namespace Rocket.Windows.Framework
         public void LoadFilter(BaseDataFilter<DTO> dataFilter)
         {
             _dataFilterControl = dataFilter;
-            _dataFilterControl = dataFilter;
             _dataFilterControl.Dock = DockStyle.Fill;
             groupBoxFiltering.Controls.Add(_dataFilterControl);
         }

@@ -24,12 +24,7 @@ namespace Rocket.Windows.Framework
             if (enumType.BaseType != typeof(System.Enum))
                 throw new ArgumentException("T must be of type System.Enum");
 
-            Array enumValArray = Enum.GetValues(enumType);
-
-            List<T> enumValList = new List<T>(enumValArray as IEnumerable<T>);
-
-
-            return enumValList;
+            return new List<T>(Enum.GetValues(enumType) as IEnumerable<T>);
         }
 
         /// <summary>
@@ -46,9 +41,7 @@ namespace Rocket.Windows.Framework
             if (enumType.BaseType != typeof(Enum))
                 throw new ArgumentException("T must be of type System.Enum");
 
-            Array enumValArray = Enum.GetValues(enumType);
-
-            List<T> enumValList = new List<T>(enumValArray as IEnumerable<T>);
+            List<T> enumValList = new List<T>(Enum.GetValues(enumType) as IEnumerable<T>);
             List<KeyValuePair<int, string>> list = new List<KeyValuePair<int, string>>();
             foreach (T item in enumValList)
             {

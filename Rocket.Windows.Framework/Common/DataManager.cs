@@ -43,8 +43,8 @@ namespace Rocket.Windows.Framework.Common
         /// <returns>The last <paramref name="noOfDigits"/> digits of the number, padded with leading zeros.</returns>
         public static String LeadingZero(Int32 number, Int32 noOfDigits)
         {
-            double tentothe = number / Math.Pow(10, noOfDigits);
-            String zeroBuffer = tentothe.ToString("F" + noOfDigits, System.Globalization.CultureInfo.InvariantCulture);
+            double fraction = number / Math.Pow(10, noOfDigits);
+            String zeroBuffer = fraction.ToString("F" + noOfDigits, System.Globalization.CultureInfo.InvariantCulture);
 
             if (zeroBuffer == "0.1")
                 zeroBuffer = "0.10";
@@ -335,9 +335,7 @@ namespace Rocket.Windows.Framework.Common
         {
             if (objValue == System.DBNull.Value)
             {
-                DateTime myDateTime = new DateTime();
-                myDateTime = DateTime.MinValue;
-                return myDateTime;
+                return DateTime.MinValue;
             }
 
             return (DateTime)objValue;
@@ -658,14 +656,14 @@ namespace Rocket.Windows.Framework.Common
         /// controls like combobox, and needs to be converted into enum.
         /// </summary>
         /// <typeparam name="T">Enum type</typeparam>
-        /// <param name="comaprer">Value to compare from</param>
+        /// <param name="value">Value to compare from</param>
         /// <param name="ignoreCase">boolean, whether to Ignorecase or not for comparison</param>
         /// <returns>enum type</returns>
-        public static T ConvertEnum<T>(string comaprer, bool ignoreCase)
+        public static T ConvertEnum<T>(string value, bool ignoreCase)
         {
             try
             {
-                return (T)Enum.Parse(typeof(T), comaprer, ignoreCase);
+                return (T)Enum.Parse(typeof(T), value, ignoreCase);
             }
             catch
             {

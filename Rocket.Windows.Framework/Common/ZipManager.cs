@@ -38,7 +38,7 @@ namespace Rocket.Windows.Framework.Common
                     }
 
                     string directoryName = Path.GetDirectoryName(theEntry.Name);
-                    string fileName1 = Path.GetFileName(theEntry.Name);
+                    string entryFileName = Path.GetFileName(theEntry.Name);
 
                     // create directory 
                     if (!String.IsNullOrEmpty(directoryName))
@@ -50,14 +50,14 @@ namespace Rocket.Windows.Framework.Common
                     }
 
                     // Entries with an empty file name are directory entries and produce no file.
-                    if (fileName1 != String.Empty)
+                    if (entryFileName != String.Empty)
                     {
                         using (FileStream streamWriter = File.Create(targetPath))
                         {
                              fileNames.Add(theEntry.Name);
         
                             int size = 2048;
-                            byte[] data = new byte[2048];
+                            byte[] data = new byte[size];
                             while (true)
                             {
                                 // Read returns 0 at the end of the current entry, which ends the copy
@@ -138,13 +138,12 @@ namespace Rocket.Windows.Framework.Common
         {
             if ((sourceFileList != null) && (sourceFileList.Length > 0))
             {
-                String[] filenames = sourceFileList;
                 Crc32 crc = new Crc32();
                 using (ZipOutputStream s = new ZipOutputStream(File.Create(desFilePath)))
                 {
              s.SetLevel(6);
 
-                    foreach (String file in filenames)
+                    foreach (String file in sourceFileList)
                     {
                         //Open File that needed to be zipped!
                         using (FileStream fs = File.OpenRead(file))

@@ -45,8 +45,8 @@ namespace Rocket.Windows.Framework.Utilities
                 do
                 {
                     handler = currentHandler;
-                    EventHandler<KeyRejectedEventArgs> handler2 = (EventHandler<KeyRejectedEventArgs>)Delegate.Combine(handler, value);
-                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<KeyRejectedEventArgs>>(ref this._KeyRejected, handler2, handler);
+                    EventHandler<KeyRejectedEventArgs> newHandler = (EventHandler<KeyRejectedEventArgs>)Delegate.Combine(handler, value);
+                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<KeyRejectedEventArgs>>(ref this._KeyRejected, newHandler, handler);
                 }
                 while (currentHandler != handler);
             }
@@ -59,8 +59,8 @@ namespace Rocket.Windows.Framework.Utilities
                 do
                 {
                     handler = currentHandler;
-                    EventHandler<KeyRejectedEventArgs> handler2 = (EventHandler<KeyRejectedEventArgs>)Delegate.Remove(handler, value);
-                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<KeyRejectedEventArgs>>(ref this._KeyRejected, handler2, handler);
+                    EventHandler<KeyRejectedEventArgs> newHandler = (EventHandler<KeyRejectedEventArgs>)Delegate.Remove(handler, value);
+                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<KeyRejectedEventArgs>>(ref this._KeyRejected, newHandler, handler);
                 }
                 while (handler != currentHandler);
             }
@@ -79,8 +79,8 @@ namespace Rocket.Windows.Framework.Utilities
                 do
                 {
                     handler = currentHandler;
-                    EventHandler<PasteEventArgs> handler2 = (EventHandler<PasteEventArgs>)Delegate.Combine(handler, value);
-                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<PasteEventArgs>>(ref this._PasteRejected, handler2, handler);
+                    EventHandler<PasteEventArgs> newHandler = (EventHandler<PasteEventArgs>)Delegate.Combine(handler, value);
+                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<PasteEventArgs>>(ref this._PasteRejected, newHandler, handler);
                 }
                 while (currentHandler != handler);
             }
@@ -92,8 +92,8 @@ namespace Rocket.Windows.Framework.Utilities
                 {
 
                     handler = currentHandler;
-                    EventHandler<PasteEventArgs> handler2 = (EventHandler<PasteEventArgs>)Delegate.Remove(handler, value);
-                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<PasteEventArgs>>(ref this._PasteRejected, handler2, handler);
+                    EventHandler<PasteEventArgs> newHandler = (EventHandler<PasteEventArgs>)Delegate.Remove(handler, value);
+                    currentHandler = System.Threading.Interlocked.CompareExchange<EventHandler<PasteEventArgs>>(ref this._PasteRejected, newHandler, handler);
                 }
                 while (handler != currentHandler);
             }
